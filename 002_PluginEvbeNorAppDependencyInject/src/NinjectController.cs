@@ -1,0 +1,51 @@
+using System;
+using Ninject;
+using Ninject.Modules;
+
+namespace Plugin.EvbeNor.App.DependencyInjection.Controllers
+{
+    public class NinjectController : IDisposable
+    {
+        private readonly NinjectModule Module;
+
+        public IKernel Kernel { get; private set; }
+
+        public NinjectController(NinjectModule modul)
+        {
+            Module = modul;
+            ResetModule();
+        }
+
+        public void ResetModule()
+        {
+            Kernel = new StandardKernel(Module);
+        }
+        
+        public void SetModule(NinjectModule ninjectModule)
+        {
+            // Module stays unchanged, so a later ResetModule returns to the constructor's module.
+            Kernel = new StandardKernel(ninjectModule);
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                // Only the constructor's module is disposed, and only from Dispose(), never from
+                // the finalizer.
+                Module?.Dispose();
+            }
+        }
+
+        ~NinjectController()
+        {
+            Dispose(false);
+        }
+    }
+}
