@@ -1,0 +1,31 @@
+using System;
+using System.Globalization;
+using System.IO;
+using Plugin.Extension;
+using Serilog;
+using Xunit;
+
+public class IikoSinkTests
+{
+    [Fact]
+    public void WritesEventsToTillLogAtTheirLevels()
+    {
+        var output = new StringWriter();
+        Console.SetOut(output);
+        var log = new LoggerConfiguration().MinimumLevel.Verbose()
+            .WriteTo.IikoSink(CultureInfo.GetCultureInfo("de-DE")).CreateLogger();
+
+        log.Information("Total {Total}", 1.5);
+        log.Warning("Low paper");
+        log.Error("Print failed");
+        log.Error(new InvalidOperationException("jam"), "Print failed");
+
+        Assert.Equal(string.Join(Environment.NewLine,
+            "INFO Total 1,5",
+            "WARN Low paper",
+            "ERROR Print failed",
+            "ERROR Print failed",
+            "System.InvalidOperationException: jam",
+            ""), output.ToString());
+    }
+}
