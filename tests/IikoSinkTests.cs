@@ -12,6 +12,7 @@ public class IikoSinkTests
     {
         var output = new StringWriter();
         Console.SetOut(output);
+        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         var log = new LoggerConfiguration().MinimumLevel.Verbose()
             .WriteTo.IikoSink(CultureInfo.GetCultureInfo("de-DE")).CreateLogger();
 
@@ -19,6 +20,10 @@ public class IikoSinkTests
         log.Warning("Low paper");
         log.Error("Print failed");
         log.Error(new InvalidOperationException("jam"), "Print failed");
+        log.Fatal(new InvalidOperationException("crash"), "Plugin stopped");
+        log.Debug("Cache warmed");
+        CultureInfo.CurrentCulture = CultureInfo.GetCultureInfo("fr-FR");
+        new LoggerConfiguration().WriteTo.IikoSink().CreateLogger().Information("Rate {Rate}", 2.5);
 
         Assert.Equal(string.Join(Environment.NewLine,
             "INFO Total 1,5",
@@ -26,6 +31,10 @@ public class IikoSinkTests
             "ERROR Print failed",
             "ERROR Print failed",
             "System.InvalidOperationException: jam",
+            "ERROR Plugin stopped",
+            "System.InvalidOperationException: crash",
+            "INFO Cache warmed",
+            "INFO Rate 2,5",
             ""), output.ToString());
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Serilog.Core;
 using Serilog.Events;
 using IikoWrapper = Resto.Front.Api.PluginContext.Log;
@@ -19,16 +20,14 @@ namespace Plugin.Extension.LogEventSinks
         {
             // The message is rendered to plain text here, so structured properties are lost in the
             // till log.
-            var message = logEvent.RenderMessage(_formatProvider);
+            var message = logEvent.RenderMessage(_formatProvider ?? CultureInfo.CurrentCulture);
 
-            // Only Error events carry their exception across; Warning, Debug, Verbose and Fatal
-            // all fall through to Warn, and Debug or Verbose events reaching here are logged as
-            // warnings.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            // Error and Fatal go to Error with their exception; Information and below go to Info.
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
                 IikoWrapper.Error(message, logEvent.Exception);
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
                 IikoWrapper.Error(message);
-            else if (logEvent.Level == LogEventLevel.Information)
+            else if (logEvent.Level <= LogEventLevel.Information)
                 IikoWrapper.Info(message);
             else
                 IikoWrapper.Warn(message);
