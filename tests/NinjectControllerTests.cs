@@ -25,21 +25,27 @@ public class NinjectControllerTests
     {
         var controller = new NinjectController(new ValueModule("own"));
         Assert.Equal("own", controller.Kernel.Get<string>());
+        var ownKernel = controller.Kernel;
 
         controller.SetModule(new ValueModule("other"));
         Assert.Equal("other", controller.Kernel.Get<string>());
+        Assert.True(ownKernel.IsDisposed);
+        var otherKernel = controller.Kernel;
 
         controller.ResetModule();
         Assert.Equal("own", controller.Kernel.Get<string>());
+        Assert.True(otherKernel.IsDisposed);
     }
 
     [Fact]
-    public void DisposeDisposesOwnModule()
+    public void DisposeDisposesKernelAndOwnModule()
     {
         var module = new ValueModule("own");
+        var controller = new NinjectController(module);
 
-        new NinjectController(module).Dispose();
+        controller.Dispose();
 
+        Assert.True(controller.Kernel.IsDisposed);
         Assert.True(module.IsDisposed);
     }
 }

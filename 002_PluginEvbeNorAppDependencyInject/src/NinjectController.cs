@@ -18,12 +18,14 @@ namespace Plugin.EvbeNor.App.DependencyInjection.Controllers
 
         public void ResetModule()
         {
+            Kernel?.Dispose();
             Kernel = new StandardKernel(Module);
         }
         
         public void SetModule(NinjectModule ninjectModule)
         {
             // Module stays unchanged, so a later ResetModule returns to the constructor's module.
+            Kernel?.Dispose();
             Kernel = new StandardKernel(ninjectModule);
         }
 
@@ -37,8 +39,9 @@ namespace Plugin.EvbeNor.App.DependencyInjection.Controllers
         {
             if (disposing)
             {
-                // Only the constructor's module is disposed, and only from Dispose(), never from
-                // the finalizer.
+                // The current kernel and the constructor's module are disposed only from Dispose(),
+                // never from the finalizer.
+                Kernel?.Dispose();
                 Module?.Dispose();
             }
         }
