@@ -1,5 +1,5 @@
-#:project ../001_PluginExtension
-#:project ../002_PluginEvbeNorAppDependencyInject
+#:project ../Plugin.Extension
+#:project ../Plugin.EvbeNor.App.DependencyInjection
 #:property PublishAot=false
 using System.Globalization;
 using Ninject;
